@@ -65,6 +65,12 @@ namespace WeltaTo
 
         }
 
+        public void SetApplication(Microsoft.Office.Interop.Excel.Application i_app)
+        {
+            m_excel = i_app;
+            m_excel.SheetSelectionChange += WeltaTo_SheetSelectionChange;
+        }
+
         public bool GetIsRange()
         {
             return m_isRange;
@@ -166,6 +172,7 @@ namespace WeltaTo
         {
             // Cleared while Excel's selection is changed so WeltaTo_SheetSelectionChange, which
             // acts only when m_isFocus is set, does not write the address back into the box.
+            bool isFocus = m_isFocus;
             m_isFocus = false;
             // A null m_excel or text that is not a valid address throws here, leaving m_isRange
             // false.
@@ -179,7 +186,7 @@ namespace WeltaTo
                 m_isRange = false;
             }
 
-            m_isFocus = true;
+            m_isFocus = isFocus;
             textBox.Select();
         }
 

@@ -1,0 +1,47 @@
+// Stand-in for Microsoft.VisualBasic.PowerPacks' line shapes, which are not on this machine: a
+// ShapeContainer is a control that paints its LineShapes.
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Microsoft.VisualBasic.PowerPacks
+{
+    public abstract class Shape
+    {
+        public string Name { get; set; }
+        public Color BorderColor { get; set; }
+
+        internal abstract void Paint(Graphics i_graphics);
+    }
+
+    public class LineShape : Shape
+    {
+        public int X1 { get; set; }
+        public int Y1 { get; set; }
+        public int X2 { get; set; }
+        public int Y2 { get; set; }
+
+        internal override void Paint(Graphics i_graphics)
+        {
+            using (Pen pen = new Pen(BorderColor))
+                i_graphics.DrawLine(pen, X1, Y1, X2, Y2);
+        }
+    }
+
+    public class ShapeContainer : Control
+    {
+        private readonly List<Shape> m_shapes = new List<Shape>();
+
+        public List<Shape> Shapes
+        {
+            get { return m_shapes; }
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            foreach (Shape shape in m_shapes)
+                shape.Paint(e.Graphics);
+        }
+    }
+}
