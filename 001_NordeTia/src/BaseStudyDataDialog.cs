@@ -119,16 +119,6 @@ namespace NordeTia
             get { return (int)m_maxCount.Value; }
         }
 
-        protected string[] getSelectedOutputs(ListView i_outputs)
-        {
-            List<string> selectedOutputs = new List<string>();
-            foreach (ListViewItem outputItem in i_outputs.CheckedItems)
-            {
-                selectedOutputs.Add(outputItem.SubItems[0].Text);
-            }
-            return selectedOutputs.ToArray();
-        }
-
         /// <summary>
         /// Builds m_mainParameters from the dialog state. When the advanced dialog was never
         /// opened, a hidden one is created so its default values are used.
@@ -154,7 +144,7 @@ namespace NordeTia
             }
             // Index 0 is "True", added first in the constructors, so the item order there must
             // match this mapping.
-            m_mainParameters.m_format = m_outputFormat.SelectedIndex == 0 ? OutputFormat.CQP_TrueForm : OutputFormat.CQP_LocalForm;
+            m_mainParameters.m_format = m_outputFormat.SelectedIndex == 0 ? OutputFormat.True : OutputFormat.Display;
         }
 
         /// <summary>

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using UniqueIdGenerator.ApprovedForCustomer;
-using UniqueIdGenerator.NonApprovedForCustomerYet;
 using Microsoft.Office.Core;
 using System.Reflection;
 using Extensibility;
 using System.Timers;
-using QUAREVIAReferenceEdit;
+using WeltaTo;
 using Microsoft.Office.Interop.Excel;
 
 using Application = Microsoft.Office.Interop.Excel.Application;

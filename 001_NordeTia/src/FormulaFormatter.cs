@@ -8,17 +8,6 @@ using System.Globalization;
 
 namespace NordeTia
 {
-	enum InstrumentType
-	{
-		Futures,
-		Cash,
-		Currencies,
-		Indices,
-		Reports,
-		Stocks,
-		FixedIncome
-	};
-
 	static class FormulaFormatter
     {
 
