@@ -59,9 +59,9 @@ namespace MarketData
                 return null;
 
             string[] args = splitArguments(match.Groups[1].Value).Select(a => resolve(a, i_valueOf)).ToArray();
-            if (args.Length < 7)
+            if (args.Length < 6)
                 return null;
-            string key = args[3], types = args[5], last = args[6];
+            string key = args[3], types = args[5], last = args.Length > 6 ? args[6] : "";
 
             switch (args[2])
             {

@@ -95,8 +95,6 @@ namespace NordeTia
                     break;
 
                 case DerivativeContractsListDialog.CommodityType.eOption:
-                    m_connect.SaveSelection();
-
                     // Covers the options below and above the money plus the at-the-money one, so 3
                     // below and 2 above gives 6 cells.
                     uint optionsCount = m_connect.DerivativeContractsDlg.OptionLessAtTheMoney +
