@@ -216,8 +216,8 @@ namespace NordeTia
             }
 
             // Normalizes a typed interval: a leading run of up to four digits becomes "<n> Min".
-            // Example: "90m" becomes "90 Min". Only the first four characters are scanned, so
-            // "12345" becomes "1234 Min", which is then capped to "1440 Min".
+            // Example: "90m" becomes "90 Min". Only the first four characters are scanned; a fifth
+            // digit means more than 1440, so "12345" is capped to "1440 Min".
             string tempText = "";
             int ndx = 0;
             for (int end = Math.Min(4, newText.Length); ndx < end; ++ndx)
@@ -241,7 +241,7 @@ namespace NordeTia
             // Only a four-digit run can exceed 1440, so the cap check is skipped for shorter runs.
             if (ndx == 4)
             {   //Limit case "Chart does not allow intraday charts of more than 1440 minutes. Time interval was changed."
-                if (Convert.ToInt32(tempText) > 1440)
+                if (Convert.ToInt32(tempText) > 1440 || (newText.Length > 4 && Char.IsDigit(newText[4])))
                 {
                     m_timeInterval.Text = "1440" + " Min";
                     m_previousTimeInterval = m_timeInterval.Text;
