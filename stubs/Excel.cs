@@ -68,24 +68,16 @@ namespace Microsoft.Office.Interop.Excel
         public string UndoCaption { get; private set; }
         public string UndoMacro { get; private set; }
 
+        /// <summary>
+        /// Cell1 is an A1 address ("B2", "$B$2", "A1:C3") or a range; Cell2, where given, the
+        /// other corner of the range.
+        /// </summary>
         public Range get_Range(object Cell1, object Cell2 = null)
         {
-            Match match = s_address.Match(Cell1 as string ?? "");
-            if (!match.Success)
-                throw new COMException("Exception from HRESULT: 0x800A03EC");
-
-            int row = int.Parse(match.Groups[2].Value), column = columnNumber(match.Groups[1].Value);
-            int lastRow = row, lastColumn = column;
-            if (match.Groups[3].Success)
-            {
-                lastRow = int.Parse(match.Groups[4].Value);
-                lastColumn = columnNumber(match.Groups[3].Value);
-            }
-            Range result = new Range(this, Math.Min(row, lastRow), Math.Min(column, lastColumn),
-                                     Math.Abs(lastRow - row) + 1, Math.Abs(lastColumn - column) + 1);
+            Range result = Cell1 as Range ?? parse(Cell1 as string ?? "");
             if (Cell2 == null || Cell2 == Type.Missing)
                 return result;
-            Range other = Cell2 as Range ?? get_Range(Cell2);
+            Range other = get_Range(Cell2);
             int top = Math.Min(result.m_row, other.m_row), left = Math.Min(result.m_column, other.m_column);
             return new Range(this, top, left,
                              Math.Max(result.m_row + result.m_rows, other.m_row + other.m_rows) - top,
@@ -126,6 +118,23 @@ namespace Microsoft.Office.Interop.Excel
         {
             UndoCaption = Text;
             UndoMacro = Procedure;
+        }
+
+        private Range parse(string i_address)
+        {
+            Match match = s_address.Match(i_address);
+            if (!match.Success)
+                throw new COMException("Exception from HRESULT: 0x800A03EC");
+
+            int row = int.Parse(match.Groups[2].Value), column = columnNumber(match.Groups[1].Value);
+            int lastRow = row, lastColumn = column;
+            if (match.Groups[3].Success)
+            {
+                lastRow = int.Parse(match.Groups[4].Value);
+                lastColumn = columnNumber(match.Groups[3].Value);
+            }
+            return new Range(this, Math.Min(row, lastRow), Math.Min(column, lastColumn),
+                             Math.Abs(lastRow - row) + 1, Math.Abs(lastColumn - column) + 1);
         }
 
         internal void select(Range i_range)

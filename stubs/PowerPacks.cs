@@ -28,6 +28,10 @@ namespace Microsoft.VisualBasic.PowerPacks
         }
     }
 
+    /// <summary>
+    /// Paints its shapes on its parent's surface and takes no room of its own, so that the
+    /// controls beside it stay in sight.
+    /// </summary>
     public class ShapeContainer : Control
     {
         private readonly List<Shape> m_shapes = new List<Shape>();
@@ -37,11 +41,23 @@ namespace Microsoft.VisualBasic.PowerPacks
             get { return m_shapes; }
         }
 
-        protected override void OnPaint(PaintEventArgs e)
+        protected override void OnParentChanged(System.EventArgs e)
         {
-            base.OnPaint(e);
-            foreach (Shape shape in m_shapes)
-                shape.Paint(e.Graphics);
+            base.OnParentChanged(e);
+            if (Parent != null)
+                Parent.Paint += parent_Paint;
+        }
+
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, 0, 0, specified);
+        }
+
+        private void parent_Paint(object sender, PaintEventArgs e)
+        {
+            if (Visible)
+                foreach (Shape shape in m_shapes)
+                    shape.Paint(e.Graphics);
         }
     }
 }

@@ -99,8 +99,6 @@ namespace NordeTia
             // 
             // FormulaParamDialog
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
             this.ClientSize = new System.Drawing.Size(318, 273);
             this.Controls.Add(this.panelTop);
