@@ -34,15 +34,12 @@ namespace NordeTia
             this.label3 = new System.Windows.Forms.Label();
             this.m_typeFormat = new System.Windows.Forms.ComboBox();
             this.m_insertLabel = new System.Windows.Forms.CheckBox();
+            this.panelTop.SuspendLayout();
             this.panelOutput.SuspendLayout();
             this.panelBottom.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_session)).BeginInit();
             this.SuspendLayout();
-            // 
-            // m_description
-            // 
-            this.m_description.Text = "Select a contract and the fields to display";
             // 
             // panelOutput
             // 
@@ -140,9 +137,9 @@ namespace NordeTia
             // 
             // m_insertLabel
             // 
-            this.m_insertLabel.AutoSize = true;
             this.m_insertLabel.Location = new System.Drawing.Point(15, 260);
             this.m_insertLabel.Name = "m_insertLabel";
+            this.m_insertLabel.Size = new System.Drawing.Size(150, 20);
             this.m_insertLabel.TabIndex = 5;
             this.m_insertLabel.Text = "Insert labels";
             // 
@@ -160,6 +157,7 @@ namespace NordeTia
             this.Controls.Add(this.m_insertLabel);
             this.Name = "ContractDataDialog";
             this.Text = "Get Contract Data";
+            this.panelTop.ResumeLayout(false);
             this.panelOutput.ResumeLayout(false);
             this.panelOutput.PerformLayout();
             this.panelBottom.ResumeLayout(false);

@@ -30,6 +30,7 @@ namespace NordeTia
             this.m_greaterAtTheMoney = new System.Windows.Forms.NumericUpDown();
             this.m_call = new System.Windows.Forms.RadioButton();
             this.m_put = new System.Windows.Forms.RadioButton();
+            this.panelTop.SuspendLayout();
             this.panelOutput.SuspendLayout();
             this.panelBottom.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_errorProvider)).BeginInit();
@@ -37,10 +38,6 @@ namespace NordeTia
             ((System.ComponentModel.ISupportInitialize)(this.m_lessAtTheMoney)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_greaterAtTheMoney)).BeginInit();
             this.SuspendLayout();
-            // 
-            // m_description
-            // 
-            this.m_description.Text = "Select a commodity and the kind of its contracts to list";
             // 
             // panelOutput
             // 
@@ -67,26 +64,26 @@ namespace NordeTia
             // 
             // m_futures
             // 
-            this.m_futures.AutoSize = true;
             this.m_futures.Location = new System.Drawing.Point(15, 75);
             this.m_futures.Name = "m_futures";
+            this.m_futures.Size = new System.Drawing.Size(85, 20);
             this.m_futures.TabIndex = 1;
             this.m_futures.Text = "Futures";
             this.m_futures.Checked = true;
             // 
             // m_options
             // 
-            this.m_options.AutoSize = true;
-            this.m_options.Location = new System.Drawing.Point(100, 75);
+            this.m_options.Location = new System.Drawing.Point(110, 75);
             this.m_options.Name = "m_options";
+            this.m_options.Size = new System.Drawing.Size(85, 20);
             this.m_options.TabIndex = 2;
             this.m_options.Text = "Options";
             // 
             // m_fixedIncome
             // 
-            this.m_fixedIncome.AutoSize = true;
-            this.m_fixedIncome.Location = new System.Drawing.Point(185, 75);
+            this.m_fixedIncome.Location = new System.Drawing.Point(205, 75);
             this.m_fixedIncome.Name = "m_fixedIncome";
+            this.m_fixedIncome.Size = new System.Drawing.Size(105, 20);
             this.m_fixedIncome.TabIndex = 3;
             this.m_fixedIncome.Text = "Fixed income";
             // 
@@ -107,11 +104,11 @@ namespace NordeTia
             // 
             // m_optionsSeries
             // 
-            this.m_optionsSeries.Location = new System.Drawing.Point(130, 20);
+            this.m_optionsSeries.Location = new System.Drawing.Point(160, 20);
             this.m_optionsSeries.Maximum = new decimal(new int[] { 99, 0, 0, 0 });
             this.m_optionsSeries.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.m_optionsSeries.Name = "m_optionsSeries";
-            this.m_optionsSeries.Size = new System.Drawing.Size(60, 20);
+            this.m_optionsSeries.Size = new System.Drawing.Size(50, 20);
             this.m_optionsSeries.TabIndex = 5;
             this.m_optionsSeries.Value = new decimal(new int[] { 1, 0, 0, 0 });
             // 
@@ -120,11 +117,11 @@ namespace NordeTia
             this.label3.AutoSize = true;
             this.label3.Location = new System.Drawing.Point(10, 48);
             this.label3.Name = "label3";
-            this.label3.Text = "Below / above the money:";
+            this.label3.Text = "Strikes below / above:";
             // 
             // m_lessAtTheMoney
             // 
-            this.m_lessAtTheMoney.Location = new System.Drawing.Point(150, 46);
+            this.m_lessAtTheMoney.Location = new System.Drawing.Point(160, 46);
             this.m_lessAtTheMoney.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
             this.m_lessAtTheMoney.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.m_lessAtTheMoney.Name = "m_lessAtTheMoney";
@@ -134,7 +131,7 @@ namespace NordeTia
             // 
             // m_greaterAtTheMoney
             // 
-            this.m_greaterAtTheMoney.Location = new System.Drawing.Point(210, 46);
+            this.m_greaterAtTheMoney.Location = new System.Drawing.Point(220, 46);
             this.m_greaterAtTheMoney.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
             this.m_greaterAtTheMoney.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.m_greaterAtTheMoney.Name = "m_greaterAtTheMoney";
@@ -144,18 +141,18 @@ namespace NordeTia
             // 
             // m_call
             // 
-            this.m_call.AutoSize = true;
             this.m_call.Location = new System.Drawing.Point(10, 74);
             this.m_call.Name = "m_call";
+            this.m_call.Size = new System.Drawing.Size(70, 20);
             this.m_call.TabIndex = 8;
             this.m_call.Text = "Call";
             this.m_call.Checked = true;
             // 
             // m_put
             // 
-            this.m_put.AutoSize = true;
-            this.m_put.Location = new System.Drawing.Point(80, 74);
+            this.m_put.Location = new System.Drawing.Point(90, 74);
             this.m_put.Name = "m_put";
+            this.m_put.Size = new System.Drawing.Size(70, 20);
             this.m_put.TabIndex = 9;
             this.m_put.Text = "Put";
             // 
@@ -177,6 +174,7 @@ namespace NordeTia
             this.m_optionGroup.Controls.Add(this.m_put);
             this.Name = "DerivativeContractsListDialog";
             this.Text = "Get a Derivatives List";
+            this.panelTop.ResumeLayout(false);
             this.panelOutput.ResumeLayout(false);
             this.panelOutput.PerformLayout();
             this.panelBottom.ResumeLayout(false);

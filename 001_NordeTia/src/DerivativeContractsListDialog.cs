@@ -21,6 +21,7 @@ namespace NordeTia
             : base(i_app)
         {
             InitializeComponent();
+            m_description.Text = "Select a commodity and the kind of its contracts to list";
             m_commodity.SetApplication(Application);
         }
 

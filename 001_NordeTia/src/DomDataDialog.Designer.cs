@@ -28,16 +28,13 @@ namespace NordeTia
             this.m_countAsks = new System.Windows.Forms.NumericUpDown();
             this.label3 = new System.Windows.Forms.Label();
             this.m_typeFormat = new System.Windows.Forms.ComboBox();
+            this.panelTop.SuspendLayout();
             this.panelOutput.SuspendLayout();
             this.panelBottom.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_errorProvider)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_countBids)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.m_countAsks)).BeginInit();
             this.SuspendLayout();
-            // 
-            // m_description
-            // 
-            this.m_description.Text = "Select a contract and the depth of market to display";
             // 
             // panelOutput
             // 
@@ -142,6 +139,7 @@ namespace NordeTia
             this.Controls.Add(this.m_typeFormat);
             this.Name = "DomDataDialog";
             this.Text = "Get DOM Data";
+            this.panelTop.ResumeLayout(false);
             this.panelOutput.ResumeLayout(false);
             this.panelOutput.PerformLayout();
             this.panelBottom.ResumeLayout(false);

@@ -13,6 +13,7 @@ namespace NordeTia
             : base(i_app)
         {
             InitializeComponent();
+            m_description.Text = "Select a contract and the depth of market to display";
             m_contract.SetApplication(Application);
             m_typeFormat.SelectedIndex = 0;
         }

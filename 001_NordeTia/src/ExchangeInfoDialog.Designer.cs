@@ -25,14 +25,11 @@ namespace NordeTia
             this.m_exchangeAbbr = new WeltaTo.WeltaTo();
             this.m_fields = new System.Windows.Forms.ListView();
             this.m_fieldsHeader = new System.Windows.Forms.ColumnHeader();
+            this.panelTop.SuspendLayout();
             this.panelOutput.SuspendLayout();
             this.panelBottom.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_errorProvider)).BeginInit();
             this.SuspendLayout();
-            // 
-            // m_description
-            // 
-            this.m_description.Text = "Select an exchange and the information to display";
             // 
             // panelOutput
             // 
@@ -87,6 +84,7 @@ namespace NordeTia
             this.Controls.Add(this.m_fields);
             this.Name = "ExchangeInfoDialog";
             this.Text = "Get Exchange Info";
+            this.panelTop.ResumeLayout(false);
             this.panelOutput.ResumeLayout(false);
             this.panelOutput.PerformLayout();
             this.panelBottom.ResumeLayout(false);

@@ -13,6 +13,7 @@ namespace NordeTia
             : base(i_app)
         {
             InitializeComponent();
+            m_description.Text = "Select an exchange and the information to display";
             m_exchangeAbbr.SetApplication(Application);
         }
 

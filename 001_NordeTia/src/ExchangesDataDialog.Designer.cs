@@ -33,14 +33,11 @@ namespace NordeTia
             this.m_types = new System.Windows.Forms.ListView();
             this.m_typesHeader = new System.Windows.Forms.ColumnHeader();
             this.m_onlyAvailable = new System.Windows.Forms.CheckBox();
+            this.panelTop.SuspendLayout();
             this.panelOutput.SuspendLayout();
             this.panelBottom.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_errorProvider)).BeginInit();
             this.SuspendLayout();
-            // 
-            // m_description
-            // 
-            this.m_description.Text = "Select the fields and market types of the exchanges to list";
             // 
             // panelOutput
             // 
@@ -105,9 +102,9 @@ namespace NordeTia
             // 
             // m_onlyAvailable
             // 
-            this.m_onlyAvailable.AutoSize = true;
             this.m_onlyAvailable.Location = new System.Drawing.Point(15, 270);
             this.m_onlyAvailable.Name = "m_onlyAvailable";
+            this.m_onlyAvailable.Size = new System.Drawing.Size(200, 20);
             this.m_onlyAvailable.TabIndex = 2;
             this.m_onlyAvailable.Text = "Only available exchanges";
             // 
@@ -120,6 +117,7 @@ namespace NordeTia
             this.Controls.Add(this.m_onlyAvailable);
             this.Name = "ExchangesDataDialog";
             this.Text = "Get an Exchanges List";
+            this.panelTop.ResumeLayout(false);
             this.panelOutput.ResumeLayout(false);
             this.panelOutput.PerformLayout();
             this.panelBottom.ResumeLayout(false);

@@ -14,6 +14,7 @@ namespace NordeTia
             : base(i_app)
         {
             InitializeComponent();
+            m_description.Text = "Select the fields and market types of the exchanges to list";
         }
 
         public string[] Fields

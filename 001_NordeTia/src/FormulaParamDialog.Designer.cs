@@ -40,9 +40,9 @@ namespace NordeTia
             // 
             // m_description
             // 
+            this.m_description.AutoSize = true;
             this.m_description.Location = new System.Drawing.Point(9, 12);
             this.m_description.Name = "m_description";
-            this.m_description.Size = new System.Drawing.Size(300, 13);
             // 
             // panelOutput
             // 
@@ -111,6 +111,7 @@ namespace NordeTia
             this.ShowInTaskbar = false;
             this.TopMost = true;
             this.panelTop.ResumeLayout(false);
+            this.panelTop.PerformLayout();
             this.panelOutput.ResumeLayout(false);
             this.panelOutput.PerformLayout();
             this.panelBottom.ResumeLayout(false);

@@ -29,14 +29,11 @@ namespace NordeTia
             this.m_fcmAccount = new WeltaTo.WeltaTo();
             this.m_fields = new System.Windows.Forms.ListView();
             this.m_fieldsHeader = new System.Windows.Forms.ColumnHeader();
+            this.panelTop.SuspendLayout();
             this.panelOutput.SuspendLayout();
             this.panelBottom.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.m_errorProvider)).BeginInit();
             this.SuspendLayout();
-            // 
-            // m_description
-            // 
-            this.m_description.Text = "Select a contract, the accounts and the order fields to display";
             // 
             // panelOutput
             // 
@@ -125,6 +122,7 @@ namespace NordeTia
             this.Controls.Add(this.m_fields);
             this.Name = "OrderDataDialog";
             this.Text = "Get Order Data";
+            this.panelTop.ResumeLayout(false);
             this.panelOutput.ResumeLayout(false);
             this.panelOutput.PerformLayout();
             this.panelBottom.ResumeLayout(false);

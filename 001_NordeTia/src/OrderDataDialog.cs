@@ -13,6 +13,7 @@ namespace NordeTia
             : base(i_app)
         {
             InitializeComponent();
+            m_description.Text = "Select a contract, the accounts and the order fields to display";
             m_contract.SetApplication(Application);
             m_account.SetApplication(Application);
             m_fcmAccount.SetApplication(Application);
