@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Office.Interop.Excel. Excel is the host program and can't be had here:
-// this is a plain model of its object model over one worksheet of cells held in memory, with the
+// this is a plain model of its object model over worksheets of cells held in memory, with the
 // members that the add-in, its parts and the host example call.
 using System;
 using System.Collections.Generic;
@@ -39,10 +39,10 @@ namespace Microsoft.Office.Interop.Excel
     public class Application : _Application
     {
         private static readonly Regex s_address =
-            new Regex(@"^\$?([A-Za-z]{1,3})\$?([0-9]{1,7})(?::\$?([A-Za-z]{1,3})\$?([0-9]{1,7}))?$");
+            new Regex(@"^(?:(?:\[[^\]]*\])?([^!]+)!)?\$?([A-Za-z]{1,3})\$?([0-9]{1,7})(?::\$?([A-Za-z]{1,3})\$?([0-9]{1,7}))?$");
 
-        internal readonly Dictionary<Tuple<int, int>, Cell> m_cells = new Dictionary<Tuple<int, int>, Cell>();
         internal readonly List<object> m_installedAddIns = new List<object>();
+        internal Worksheet m_activeSheet;
 
         public Application()
         {
@@ -50,6 +50,8 @@ namespace Microsoft.Office.Interop.Excel
             Calculation = XlCalculation.xlCalculationAutomatic;
             WorksheetFunction = new WorksheetFunction();
             AddIns = new AddIns(this);
+            Worksheets = new Sheets(this);
+            Worksheets.Add();
             Selection = ActiveCell = new Range(this, 1, 1, 1, 1);
         }
 
@@ -61,6 +63,8 @@ namespace Microsoft.Office.Interop.Excel
         public Range ActiveCell { get; private set; }
         public WorksheetFunction WorksheetFunction { get; private set; }
         public AddIns AddIns { get; private set; }
+        public Sheets Worksheets { get; private set; }
+        public object ActiveSheet { get { return m_activeSheet; } }
 
         /// <summary>
         /// The caption and macro of the last OnUndo, which the host's Undo runs.
@@ -69,8 +73,8 @@ namespace Microsoft.Office.Interop.Excel
         public string UndoMacro { get; private set; }
 
         /// <summary>
-        /// Cell1 is an A1 address ("B2", "$B$2", "A1:C3") or a range; Cell2, where given, the
-        /// other corner of the range.
+        /// Cell1 is an A1 address ("B2", "$B$2", "A1:C3", "[Book1]Sheet2!B2") or a range; Cell2,
+        /// where given, the other corner of the range.
         /// </summary>
         public Range get_Range(object Cell1, object Cell2 = null)
         {
@@ -81,7 +85,8 @@ namespace Microsoft.Office.Interop.Excel
             int top = Math.Min(result.m_row, other.m_row), left = Math.Min(result.m_column, other.m_column);
             return new Range(this, top, left,
                              Math.Max(result.m_row + result.m_rows, other.m_row + other.m_rows) - top,
-                             Math.Max(result.m_column + result.m_columns, other.m_column + other.m_columns) - left);
+                             Math.Max(result.m_column + result.m_columns, other.m_column + other.m_columns) - left,
+                             result.m_sheet);
         }
 
         public Range Intersect(Range Arg1, Range Arg2, params object[] Args)
@@ -89,12 +94,12 @@ namespace Microsoft.Office.Interop.Excel
             int top = Math.Max(Arg1.m_row, Arg2.m_row), left = Math.Max(Arg1.m_column, Arg2.m_column);
             int bottom = Math.Min(Arg1.m_row + Arg1.m_rows, Arg2.m_row + Arg2.m_rows);
             int right = Math.Min(Arg1.m_column + Arg1.m_columns, Arg2.m_column + Arg2.m_columns);
-            return bottom > top && right > left ? new Range(this, top, left, bottom - top, right - left) : null;
+            return bottom > top && right > left ? new Range(this, top, left, bottom - top, right - left, Arg1.m_sheet) : null;
         }
 
         public void Calculate()
         {
-            foreach (Cell cell in m_cells.Values.Where(c => c.Formula != null))
+            foreach (Cell cell in Worksheets.m_sheets.SelectMany(s => s.m_cells.Values).Where(c => c.Formula != null))
                 cell.Value = MarketData.RtdServer.Evaluate(cell.Formula, address => get_Range(address).Value2);
         }
 
@@ -126,28 +131,31 @@ namespace Microsoft.Office.Interop.Excel
             if (!match.Success)
                 throw new COMException("Exception from HRESULT: 0x800A03EC");
 
-            int row = int.Parse(match.Groups[2].Value), column = columnNumber(match.Groups[1].Value);
+            Worksheet sheet = match.Groups[1].Success ? Worksheets.m_sheets.Find(s => s.Name == match.Groups[1].Value) : m_activeSheet;
+            if (sheet == null)
+                throw new COMException("Exception from HRESULT: 0x800A03EC");
+            int row = int.Parse(match.Groups[3].Value), column = columnNumber(match.Groups[2].Value);
             int lastRow = row, lastColumn = column;
-            if (match.Groups[3].Success)
+            if (match.Groups[4].Success)
             {
-                lastRow = int.Parse(match.Groups[4].Value);
-                lastColumn = columnNumber(match.Groups[3].Value);
+                lastRow = int.Parse(match.Groups[5].Value);
+                lastColumn = columnNumber(match.Groups[4].Value);
             }
             return new Range(this, Math.Min(row, lastRow), Math.Min(column, lastColumn),
-                             Math.Abs(lastRow - row) + 1, Math.Abs(lastColumn - column) + 1);
+                             Math.Abs(lastRow - row) + 1, Math.Abs(lastColumn - column) + 1, sheet);
         }
 
         internal void select(Range i_range)
         {
             Selection = i_range;
-            ActiveCell = new Range(this, i_range.m_row, i_range.m_column, 1, 1);
+            ActiveCell = new Range(this, i_range.m_row, i_range.m_column, 1, 1, i_range.m_sheet);
             if (EnableEvents && SheetSelectionChange != null)
                 SheetSelectionChange(this, i_range);
         }
 
-        internal void write(int i_row, int i_column, object i_value)
+        internal void write(Worksheet i_sheet, int i_row, int i_column, object i_value)
         {
-            Cell cell = cellAt(i_row, i_column, true);
+            Cell cell = cellAt(i_sheet, i_row, i_column, true);
             string text = i_value as string;
             cell.Formula = text != null && text.StartsWith("=") ? text : null;
             cell.Value = cell.Formula != null || i_value == Type.Missing || "".Equals(i_value) ? null : i_value;
@@ -155,12 +163,12 @@ namespace Microsoft.Office.Interop.Excel
                 cell.Value = MarketData.RtdServer.Evaluate(cell.Formula, address => get_Range(address).Value2);
         }
 
-        internal Cell cellAt(int i_row, int i_column, bool i_create)
+        internal Cell cellAt(Worksheet i_sheet, int i_row, int i_column, bool i_create)
         {
             Tuple<int, int> key = Tuple.Create(i_row, i_column);
             Cell cell;
-            if (!m_cells.TryGetValue(key, out cell) && i_create)
-                m_cells[key] = cell = new Cell();
+            if (!i_sheet.m_cells.TryGetValue(key, out cell) && i_create)
+                i_sheet.m_cells[key] = cell = new Cell();
             return cell ?? new Cell();
         }
 
@@ -183,6 +191,47 @@ namespace Microsoft.Office.Interop.Excel
         }
     }
 
+    public class Sheets
+    {
+        private readonly Application m_app;
+        internal readonly List<Worksheet> m_sheets = new List<Worksheet>();
+
+        internal Sheets(Application i_app)
+        {
+            m_app = i_app;
+        }
+
+        /// <summary>
+        /// Adds an empty sheet, named as Excel names it, and makes it the active one.
+        /// </summary>
+        public object Add(object Before = null, object After = null, object Count = null, object Type = null)
+        {
+            Worksheet sheet = new Worksheet(m_app, "Sheet" + (m_sheets.Count + 1));
+            m_sheets.Add(sheet);
+            sheet.Activate();
+            return sheet;
+        }
+    }
+
+    public class Worksheet
+    {
+        private readonly Application m_app;
+        internal readonly Dictionary<Tuple<int, int>, Cell> m_cells = new Dictionary<Tuple<int, int>, Cell>();
+
+        internal Worksheet(Application i_app, string i_name)
+        {
+            m_app = i_app;
+            Name = i_name;
+        }
+
+        public string Name { get; private set; }
+
+        public void Activate()
+        {
+            m_app.m_activeSheet = this;
+        }
+    }
+
     public class RangeLines
     {
         internal RangeLines(int i_count)
@@ -196,11 +245,13 @@ namespace Microsoft.Office.Interop.Excel
     public class Range
     {
         private readonly Application m_app;
+        internal readonly Worksheet m_sheet;
         internal readonly int m_row, m_column, m_rows, m_columns;
 
-        internal Range(Application i_app, int i_row, int i_column, int i_rows, int i_columns)
+        internal Range(Application i_app, int i_row, int i_column, int i_rows, int i_columns, Worksheet i_sheet = null)
         {
             m_app = i_app;
+            m_sheet = i_sheet ?? i_app.m_activeSheet;
             m_row = i_row;
             m_column = i_column;
             m_rows = i_rows;
@@ -216,14 +267,14 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public object this[object RowIndex, object ColumnIndex]
         {
-            get { return new Range(m_app, m_row + Convert.ToInt32(RowIndex) - 1, m_column + Convert.ToInt32(ColumnIndex) - 1, 1, 1); }
-            set { m_app.write(m_row + Convert.ToInt32(RowIndex) - 1, m_column + Convert.ToInt32(ColumnIndex) - 1, value); }
+            get { return new Range(m_app, m_row + Convert.ToInt32(RowIndex) - 1, m_column + Convert.ToInt32(ColumnIndex) - 1, 1, 1, m_sheet); }
+            set { m_app.write(m_sheet, m_row + Convert.ToInt32(RowIndex) - 1, m_column + Convert.ToInt32(ColumnIndex) - 1, value); }
         }
 
         public object Value2
         {
             get { return first.Value; }
-            set { forEachCell((r, c) => m_app.write(r, c, value)); }
+            set { forEachCell((r, c) => m_app.write(m_sheet, r, c, value)); }
         }
 
         public object Formula
@@ -246,21 +297,24 @@ namespace Microsoft.Office.Interop.Excel
         public object NumberFormat
         {
             get { return first.NumberFormat ?? "General"; }
-            set { forEachCell((r, c) => m_app.cellAt(r, c, true).NumberFormat = value); }
+            set { forEachCell((r, c) => m_app.cellAt(m_sheet, r, c, true).NumberFormat = value); }
         }
 
+        /// <summary>
+        /// External true puts the workbook and sheet before the address: "[Book1]Sheet1!B2".
+        /// </summary>
         public string get_Address(object RowAbsolute, object ColumnAbsolute, XlReferenceStyle ReferenceStyle,
                                   object External = null, object RelativeTo = null)
         {
             string address = cellAddress(m_row, m_column, RowAbsolute, ColumnAbsolute);
             if (m_rows > 1 || m_columns > 1)
                 address += ":" + cellAddress(m_row + m_rows - 1, m_column + m_columns - 1, RowAbsolute, ColumnAbsolute);
-            return address;
+            return true.Equals(External) ? "[Book1]" + m_sheet.Name + "!" + address : address;
         }
 
         public Range get_Resize(object RowSize, object ColumnSize)
         {
-            return new Range(m_app, m_row, m_column, Convert.ToInt32(RowSize), Convert.ToInt32(ColumnSize));
+            return new Range(m_app, m_row, m_column, Convert.ToInt32(RowSize), Convert.ToInt32(ColumnSize), m_sheet);
         }
 
         public void Select()
@@ -273,21 +327,24 @@ namespace Microsoft.Office.Interop.Excel
             m_app.select(this);
         }
 
-        public void Clear()
+        /// <summary>
+        /// Empties the cells' values and formulas; their formats stay.
+        /// </summary>
+        public void ClearContents()
         {
-            forEachCell((r, c) => m_app.m_cells.Remove(Tuple.Create(r, c)));
+            forEachCell((r, c) => m_app.write(m_sheet, r, c, null));
         }
 
         private Cell first
         {
-            get { return m_app.cellAt(m_row, m_column, false); }
+            get { return m_app.cellAt(m_sheet, m_row, m_column, false); }
         }
 
         private IEnumerable<Cell> cells()
         {
             for (int r = m_row; r < m_row + m_rows; r++)
                 for (int c = m_column; c < m_column + m_columns; c++)
-                    yield return m_app.cellAt(r, c, false);
+                    yield return m_app.cellAt(m_sheet, r, c, false);
         }
 
         private void forEachCell(Action<int, int> i_action)

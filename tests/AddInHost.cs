@@ -64,9 +64,40 @@ namespace Tests
             Button ok = Find<Button>(i_form, "btnOK");
             ok.Focus();
             ok.PerformClick();
+            Wait();
+        }
+
+        /// <summary>
+        /// Lets the waiting dialog's timer run until the count has come and the list is filled.
+        /// </summary>
+        public void Wait()
+        {
             DateTime end = DateTime.Now.AddSeconds(10);
             while (Connect.WaitingDlg.m_timer.Enabled && DateTime.Now < end)
                 System.Windows.Forms.Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs the step and closes the message box that it shows, as Cancel does; gives the box's
+        /// caption, or null where none showed.
+        /// </summary>
+        public static string CancelMessageBox(Action i_step)
+        {
+            string caption = null;
+            using (Timer closer = new Timer { Interval = 50 })
+            {
+                closer.Tick += (sender, e) =>
+                {
+                    Form box = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (box == null)
+                        return;
+                    caption = box.Text;
+                    box.Close();
+                };
+                closer.Start();
+                i_step();
+            }
+            return caption;
         }
 
         public static string ErrorOn(Form i_form, string i_name)

@@ -79,6 +79,21 @@ namespace Tests
         }
 
         [Fact]
+        public void ChartDataOverAWideSelectionAsksBeforeFillingCellsThatHoldValues()
+        {
+            m_host.Excel.get_Range("H2:H3").Value2 = "old";
+            Form dialog = m_host.Open<ChartStudyData>("ChartData");
+            AddInHost.Type(dialog, "m_contractName", "ES");
+            AddInHost.Find<NumericUpDown>(dialog, "m_maxCount").Value = 3;
+            AddInHost.Type(dialog, "m_outRefEdit", "D2:E2");
+
+            Assert.Equal("Question", AddInHost.CancelMessageBox(() => m_host.OK(dialog)));
+
+            Assert.Equal("old", m_host.Formula("H2"));
+            Assert.Equal("", m_host.Formula("D2"));
+        }
+
+        [Fact]
         public void UndoGivesTheCellsBackAsTheyWere()
         {
             m_host.Excel.get_Range("B5").Value2 = "kept";

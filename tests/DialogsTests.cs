@@ -149,6 +149,20 @@ namespace Tests
         }
 
         [Fact]
+        public void ExchangesListWhoseOutputTurnsWrongWhileCountingShowsAnError()
+        {
+            Form dialog = m_host.Open<ExchangesDataDialog>("ExchangesList");
+            AddInHost.Check(dialog, "m_fields", "abbreviation");
+            AddInHost.Check(dialog, "m_types", "Futures");
+            AddInHost.Type(dialog, "m_outRefEdit", "B2");
+            AddInHost.Find<Button>(dialog, "btnOK").PerformClick();
+            AddInHost.Type(dialog, "m_outRefEdit", "B2:");
+
+            Assert.Equal("Error", AddInHost.CancelMessageBox(m_host.Wait));
+            Assert.False(m_host.Connect.WaitingDlg.Visible);
+        }
+
+        [Fact]
         public void OrderDataFillsAFormulaPerCheckedField()
         {
             Form dialog = m_host.Open<OrderDataDialog>("OrderData");

@@ -60,6 +60,21 @@ namespace Tests
         }
 
         [Fact]
+        public void ACorrectedValueClearsItsError()
+        {
+            using (ErrorProvider errors = new ErrorProvider())
+            using (TextBox box = new TextBox())
+            {
+                ValidatingUtils.ValidateEmptyTextControl(box, new CancelEventArgs(), errors, "empty");
+                box.Text = "ES";
+
+                ValidatingUtils.ValidateEmptyTextControl(box, new CancelEventArgs(), errors, "empty");
+
+                Assert.Equal("", errors.GetError(box));
+            }
+        }
+
+        [Fact]
         public void EveryDialogIdGetsThePlaceholderDialog()
         {
             IRTDParametersDialog dialog = RTDParametersDialogFactory.createParametersDialog(null);

@@ -62,6 +62,18 @@ namespace Tests
         }
 
         [Fact]
+        public void AWrongCountryKeepsItsErrorButLetsTheExchangeBoxBeLeft()
+        {
+            AddInHost.Find<WeltaTo.WeltaTo>(m_dialog, "m_countryCode").Text = "USA";
+            AddInHost.Type(m_dialog, "m_exchangeName", "\"CME\"");
+
+            AddInHost.Find<WeltaTo.WeltaTo>(m_dialog, "m_outRefEdit").Focus();
+
+            Assert.False(AddInHost.Find<WeltaTo.WeltaTo>(m_dialog, "m_exchangeName").ContainsFocus);
+            Assert.NotEmpty(AddInHost.ErrorOn(m_dialog, "m_countryCode"));
+        }
+
+        [Fact]
         public void ValidInputReachesFillFormula()
         {
             AddInHost.Check(m_dialog, "m_types", "Futures", "Stocks");

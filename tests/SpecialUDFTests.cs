@@ -29,6 +29,25 @@ namespace Tests
         }
 
         [Fact]
+        public void LoadRangeRestoresTheSheetThatSaveRangeSaved()
+        {
+            Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
+            Worksheet first = (Worksheet)excel.ActiveSheet;
+            excel.get_Range("B2").Select();
+            SpecialUDF udf = new SpecialUDF();
+            udf.QUAREVIASaveRange(excel, "old", false);
+            excel.get_Range("B2").Value2 = "=NEW()";
+            excel.Worksheets.Add();
+            excel.get_Range("B2").Value2 = "other";
+
+            udf.QUAREVIALoadRange();
+
+            Assert.Equal("other", excel.get_Range("B2").Value2);
+            first.Activate();
+            Assert.Equal("old", excel.get_Range("B2").Value2);
+        }
+
+        [Fact]
         public void RegistrationAddsAndRemovesProgrammableKey()
         {
             string clsid = @"CLSID\{" + typeof(SpecialUDF).GUID.ToString().ToUpper() + @"}\";

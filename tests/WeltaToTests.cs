@@ -82,6 +82,23 @@ namespace Tests
         }
 
         [Fact]
+        public void TextChangedWhileTheFocusIsElsewhereLeavesTheFocusThere()
+        {
+            WeltaTo.WeltaTo refEdit = new WeltaTo.WeltaTo();
+            refEdit.SetApplication(m_excel);
+            Button other = new Button();
+            using (Form form = showForm(refEdit, other))
+            {
+                other.Focus();
+
+                refEdit.Text = "abc";
+
+                Assert.Equal("\"abc\"", refEdit.Text);
+                Assert.True(other.Focused);
+            }
+        }
+
+        [Fact]
         public void ApplySelectionCopiesExcelSelection()
         {
             WeltaTo.WeltaTo refEdit = new WeltaTo.WeltaTo();

@@ -30,13 +30,14 @@ namespace NordeTia
         public void OnContractsFill(object i_sender, EventArgs i_args)
         {
             // The waiting dialog's timer is stopped before any sheet work. The dialog is hidden
-            // only after a fill completes, or by the undo macro on Cancel.
+            // after a fill completes, on a wrong output range, or by the undo macro on Cancel.
             m_connect.WaitingDlg.m_timer.Stop();
 
             Range outRange = m_connect.InstrumentsDlg.OutputRange;
 
             if (outRange == null)
             {
+                m_connect.WaitingDlg.Hide();
                 MessageBox.Show("Incorrect output range"
                     , "Error"
                     , MessageBoxButtons.OK
@@ -73,6 +74,7 @@ namespace NordeTia
 
             if (outRange == null)
             {
+                m_connect.WaitingDlg.Hide();
                 MessageBox.Show("Incorrect output range"
                     , "Error"
                     , MessageBoxButtons.OK
@@ -280,6 +282,18 @@ namespace NordeTia
             m_connect.WaitingDlg.m_timer.Stop();
 
             Range outRange = m_connect.ExchangesDataDlg.OutputRange;
+
+            if (outRange == null)
+            {
+                m_connect.WaitingDlg.Hide();
+                MessageBox.Show("Incorrect output range"
+                , "Error"
+                , MessageBoxButtons.OK
+                , MessageBoxIcon.Error);
+
+                return;
+            }
+
             int  rows = m_connect.ExchangesDataDlg.Fields.Length;
             int  columns = m_connect.OutRangeSize.Value;
 
@@ -350,7 +364,9 @@ namespace NordeTia
             // holds.
             int columns = i_dlg.MaxCount;
 
-
+            // The fill puts the values down and the outputs across whatever the selection's shape,
+            // so the range grows from its first cell to that same layout.
+            outRange = (Range)outRange.Cells[1, 1];
             resizeRange(ref outRange, rows, columns);
             saveRange();
 
@@ -370,12 +386,17 @@ namespace NordeTia
                 XlCalculation old = applicationObject.Calculation;
                 applicationObject.Calculation = XlCalculation.xlCalculationManual;
 
-                if (i_isHorizontalFill)
-                    i_range.FormulaArray = "=TRANSPOSE(" + i_str.Substring(1) + ")";
-                else
-                    i_range.FormulaArray = i_str;
-
-                applicationObject.Calculation = old;
+                try
+                {
+                    if (i_isHorizontalFill)
+                        i_range.FormulaArray = "=TRANSPOSE(" + i_str.Substring(1) + ")";
+                    else
+                        i_range.FormulaArray = i_str;
+                }
+                finally
+                {
+                    applicationObject.Calculation = old;
+                }
                 applicationObject.Calculate();
             }
             else
@@ -597,17 +618,17 @@ namespace NordeTia
 
         private void runUndoMacro()
         {
+            // This hides the waiting dialog if it is still visible when the insertion is
+            // cancelled.
+            if (m_connect.WaitingDlg != null && m_connect.WaitingDlg.Visible)
+                m_connect.WaitingDlg.Hide();
+
             if (!m_connect.IsSpecialUDFInitialized)
                 return;
             object missing = Type.Missing;
             applicationObject.Run(m_undoMacrosName, missing, missing, missing, missing, missing, missing, missing, missing,
                 missing, missing, missing, missing, missing, missing, missing, missing, missing, missing,
                 missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
-
-            // This hides the waiting dialog if it is still visible when the insertion is
-            // cancelled.
-            if (m_connect.WaitingDlg != null && m_connect.WaitingDlg.Visible)
-                m_connect.WaitingDlg.Hide();
         }
 
         /// <summary>

@@ -150,8 +150,9 @@ namespace NordeTia
             {
                 m_errorProvider.SetError(m_exchangeName, null);
                 // Re-running the country check after the exchange is corrected clears or refreshes
-                // the country error, since the two are tied together.
-                countryCode_Validating(m_countryCode, e);
+                // the country error, since the two are tied together. It gets its own event args,
+                // so a wrong country doesn't keep the focus in the exchange box.
+                countryCode_Validating(m_countryCode, new CancelEventArgs());
             }
             else
                 ValidatingUtils.ValidateEmptyTextControl(m_exchangeName, e, m_errorProvider,

@@ -93,8 +93,9 @@ namespace NordeTia
         }
 
         /// <summary>
-        /// Cancels the event on a non-empty error. On success any earlier error on the control is
-        /// kept, so a message set by another check on the same control is not cleared here.
+        /// Cancels the event on a non-empty error. Once an earlier check of the event has failed, a
+        /// success keeps the control's error, so a message set by another check on the same control
+        /// is not cleared here; otherwise a success clears the error left from before.
         /// </summary>
         public static void Validate( Control i_control, System.ComponentModel.CancelEventArgs i_arg, ErrorProvider i_errorProvider, Checker i_checkConsistency )
         {
@@ -104,7 +105,7 @@ namespace NordeTia
             {
                 i_arg.Cancel = true;
             }
-            else if(i_errorProvider.GetError(i_control).Length != 0)
+            else if(i_arg.Cancel && i_errorProvider.GetError(i_control).Length != 0)
             {
                 error = i_errorProvider.GetError(i_control);
             }

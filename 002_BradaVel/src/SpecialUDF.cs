@@ -30,9 +30,9 @@ namespace BradaVel
             m_activeCellValue = new KeyValuePair<object, bool>(i_value, (bool)i_isFormula);
 
             Microsoft.Office.Interop.Excel.Range selection = (Microsoft.Office.Interop.Excel.Range)m_applicationObject.Selection;
-            // Relative A1 address without a sheet name, so on load it resolves against whichever
-            // sheet is active then.
-            m_sOldAddress = selection.get_Address(false, false, XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
+            // Relative A1 address with its workbook and sheet, so on load it resolves to the same
+            // cells whichever sheet is active then.
+            m_sOldAddress = selection.get_Address(false, false, XlReferenceStyle.xlA1, true, Type.Missing);
             m_savedValues = new KeyValuePair<object, bool>[selection.Rows.Count, selection.Columns.Count];
 
             for (int i = 0; i < selection.Rows.Count; ++i)
@@ -61,9 +61,9 @@ namespace BradaVel
                 {
                     Microsoft.Office.Interop.Excel.Range originalRange = m_applicationObject.get_Range(m_sOldAddress, Type.Missing);
                     {
-                        // Clear removes contents and formatting of the whole range before
-                        // rewriting, so cells saved as empty stay empty.
-                        originalRange.Clear();
+                        // ClearContents empties the whole range before rewriting, so cells saved
+                        // as empty stay empty; their formatting stays.
+                        originalRange.ClearContents();
                         for (int i = 0; i < originalRange.Rows.Count; ++i)
                         {
                             for (int j = 0; j < originalRange.Columns.Count; ++j)
@@ -106,11 +106,13 @@ namespace BradaVel
         public static void RegisterFunction(Type type)
         {
             // Add the 'Programmable' key, so it appears in the registry as a COM object
-            Registry.ClassesRoot.CreateSubKey(GetSubKeyName(type, "Programmable"));
-            RegistryKey key = Registry.ClassesRoot.OpenSubKey(GetSubKeyName(type, "InprocServer32"), true);
-            // The default value of InprocServer32 is set to the runtime loader in the system
-            // directory.
-            key.SetValue("", System.Environment.SystemDirectory + @"\mscoree.dll", RegistryValueKind.String);
+            Registry.ClassesRoot.CreateSubKey(GetSubKeyName(type, "Programmable")).Close();
+            using (RegistryKey key = Registry.ClassesRoot.CreateSubKey(GetSubKeyName(type, "InprocServer32")))
+            {
+                // The default value of InprocServer32 is set to the runtime loader in the system
+                // directory.
+                key.SetValue("", System.Environment.SystemDirectory + @"\mscoree.dll", RegistryValueKind.String);
+            }
         }
 
         [ComUnregisterFunction]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
@@ -11,6 +12,8 @@ namespace WeltaTo
         //Private variables
         private int m_heightParentForm;
         private System.Drawing.Rectangle m_rectComponent;
+        private DockStyle m_dockComponent;
+        private List<Control> m_hiddenComponents = new List<Control>();
         private bool m_isPress;
         private bool m_isFocus;
         private Control m_firstParent;
@@ -98,6 +101,7 @@ namespace WeltaTo
             m_rectComponent.Y = this.Top;
             m_rectComponent.X = this.Left;
             m_rectComponent.Width = this.Width;
+            m_dockComponent = this.Dock;
             m_heightParentForm = ParentForm.Height;
 
             System.Drawing.Point componentPosition = ParentForm.PointToScreen(new System.Drawing.Point(0, 0));
@@ -136,6 +140,7 @@ namespace WeltaTo
             this.Left = m_rectComponent.X;
             this.Width = m_rectComponent.Width;
             this.Parent = m_firstParent;
+            this.Dock = m_dockComponent;
             m_isPress = false;
 
         }
@@ -187,7 +192,10 @@ namespace WeltaTo
             }
 
             m_isFocus = isFocus;
-            textBox.Select();
+            // Only a box that has the focus takes it back; text set from elsewhere or while
+            // leaving must not pull the focus into the control.
+            if (isFocus)
+                textBox.Select();
         }
 
         private void verifyText()
@@ -203,15 +211,22 @@ namespace WeltaTo
             }
         }
 
+        /// <summary>
+        /// Hides the controls that are shown, and shows back only those it hid.
+        /// </summary>
         private void changeVisibleOtherComponents(bool i_bFlag)
         {
             foreach (Control comp in ParentForm.Controls)
             {
                 if (!comp.Equals(this))
                 {
-                    comp.Visible = i_bFlag;
+                    if (!i_bFlag && comp.Visible)
+                        m_hiddenComponents.Add(comp);
+                    comp.Visible = i_bFlag && m_hiddenComponents.Contains(comp);
                 }
             }
+            if (i_bFlag)
+                m_hiddenComponents.Clear();
         }
     }
 }
