@@ -99,7 +99,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public void Calculate()
         {
-            foreach (Cell cell in Worksheets.m_sheets.SelectMany(s => s.m_cells.Values).Where(c => c.Formula != null))
+            foreach (Cell cell in m_activeSheet.m_cells.Values.Where(c => c.Formula != null))
                 cell.Value = MarketData.RtdServer.Evaluate(cell.Formula, address => get_Range(address).Value2);
         }
 
@@ -204,7 +204,7 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// Adds an empty sheet, named as Excel names it, and makes it the active one.
         /// </summary>
-        public object Add(object Before = null, object After = null, object Count = null, object Type = null)
+        public object Add()
         {
             Worksheet sheet = new Worksheet(m_app, "Sheet" + (m_sheets.Count + 1));
             m_sheets.Add(sheet);
