@@ -42,7 +42,7 @@ namespace WeltaTo
             this.buttonDrop.TabStop = false;
             this.buttonDrop.Text = "-";
             this.buttonDrop.UseVisualStyleBackColor = true;
-            this.buttonDrop.Click += new System.EventHandler(this.button1_Click_1);
+            this.buttonDrop.Click += new System.EventHandler(this.buttonDrop_Click);
             // 
             // textBox
             // 
@@ -51,7 +51,7 @@ namespace WeltaTo
             this.textBox.Name = "textBox";
             this.textBox.Size = new System.Drawing.Size(100, 20);
             this.textBox.TabIndex = 0;
-            this.textBox.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.textBox.TextChanged += new System.EventHandler(this.textBox_TextChanged);
             // 
             // WeltaTo
             // 

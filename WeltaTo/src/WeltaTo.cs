@@ -51,7 +51,7 @@ namespace WeltaTo
             textBox.Text = selectRange.get_Address(false, false, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
             m_isRange = true ;
 
-             }catch(Exception e)
+             }catch(Exception)
             {
                 m_isRange = false ;
             }
@@ -87,7 +87,7 @@ namespace WeltaTo
                 {
                 textBox.Text = Target.get_Address(false, false, Microsoft.Office.Interop.Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
                 m_isRange = true ;
-                }catch(Exception  e)
+                }catch(Exception)
                  {
                     m_isRange = false ;
                  }
@@ -145,7 +145,7 @@ namespace WeltaTo
 
         }
 
-        private void button1_Click_1(object sender, EventArgs e)
+        private void buttonDrop_Click(object sender, EventArgs e)
         {
             if (m_isPress)
             {
@@ -173,7 +173,7 @@ namespace WeltaTo
             verifyText();
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void textBox_TextChanged(object sender, EventArgs e)
         {
             // Cleared while Excel's selection is changed so WeltaTo_SheetSelectionChange, which
             // acts only when m_isFocus is set, does not write the address back into the box.
@@ -186,7 +186,7 @@ namespace WeltaTo
                 ((Microsoft.Office.Interop.Excel._Application)m_excel).get_Range(textBox.Text, Type.Missing).Select();
                 m_isRange = true;
             }
-            catch (Exception exc)
+            catch (Exception)
             {
                 m_isRange = false;
             }
