@@ -82,7 +82,7 @@ namespace Tests
 
             Assert.True(m_filled);
             Assert.Equal("\"CME\"", m_dialog.ExchangeName);
-            Assert.Equal("\"US\"", m_dialog.CountyCode);
+            Assert.Equal("\"US\"", m_dialog.CountryCode);
             Assert.Equal(new[] { InstrumentType.Futures, InstrumentType.Stocks }, m_dialog.InstrumentTypes);
             Assert.Equal("D1:D3", m_dialog.OutputRange.get_Address(false, false, Excel.XlReferenceStyle.xlA1));
         }

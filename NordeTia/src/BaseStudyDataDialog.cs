@@ -255,7 +255,7 @@ namespace NordeTia
         /// <summary>
         /// Clears all earlier errors before the contract checks run again.
         /// </summary>
-        private new void m_contractName_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        private void m_contractName_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
             ErrorProvider.Clear();
             refEditEmpty_Validating(m_contractName, e);

@@ -202,7 +202,7 @@ namespace NordeTia
         private void instrumentsDlg_FormulaFilled(object sender, EventArgs e)
         {
             startCountedFill(m_instrumentsDlg, FormulaFormatter.FormulaCountOfContracts(m_instrumentsDlg.ExchangeName,
-                m_instrumentsDlg.InstrumentTypes, m_instrumentsDlg.CountyCode), m_fillingEvents.OnContractsFill);
+                m_instrumentsDlg.InstrumentTypes, m_instrumentsDlg.CountryCode), m_fillingEvents.OnContractsFill);
         }
 
         private void derivativeContractsDlg_FormulaFilled(object sender, EventArgs e)

@@ -461,7 +461,7 @@ namespace NordeTia
 
                 string sFormula = FormulaFormatter.GetInstrumentsListFormula(m_connect.InstrumentsDlg.ExchangeName,
                                                                       m_connect.InstrumentsDlg.InstrumentTypes,
-                                                                      m_connect.InstrumentsDlg.CountyCode, x, i_rows);
+                                                                      m_connect.InstrumentsDlg.CountryCode, x, i_rows);
 
                 rng.Formula = sFormula;
             }

@@ -76,7 +76,7 @@ namespace NordeTia
 		private static Dictionary<InstrumentType, string> s_typeNames =
 			new Dictionary<InstrumentType, string>();
 
-		private static Dictionary<string, InstrumentType> m_UIToRTD =
+		private static Dictionary<string, InstrumentType> s_UIToRTD =
 			new Dictionary<string, InstrumentType>();
 
 
@@ -94,13 +94,13 @@ namespace NordeTia
 			s_typeNames.Add(InstrumentType.Stocks, NAME_STOCKS);
 			s_typeNames.Add(InstrumentType.FixedIncome, NAME_FI);
 
-			m_UIToRTD.Add(UI_NAME_COMMODITIES, InstrumentType.Futures);
-			m_UIToRTD.Add(UI_NAME_STOCKS, InstrumentType.Stocks);
-			m_UIToRTD.Add(UI_NAME_FI, InstrumentType.FixedIncome);
-			m_UIToRTD.Add(UI_NAME_INDICES, InstrumentType.Indices);
-			m_UIToRTD.Add(UI_NAME_CASH, InstrumentType.Cash);
-			m_UIToRTD.Add(UI_NAME_CURRENCIES, InstrumentType.Currencies);
-			m_UIToRTD.Add(UI_NAME_REPORTS, InstrumentType.Reports);
+			s_UIToRTD.Add(UI_NAME_COMMODITIES, InstrumentType.Futures);
+			s_UIToRTD.Add(UI_NAME_STOCKS, InstrumentType.Stocks);
+			s_UIToRTD.Add(UI_NAME_FI, InstrumentType.FixedIncome);
+			s_UIToRTD.Add(UI_NAME_INDICES, InstrumentType.Indices);
+			s_UIToRTD.Add(UI_NAME_CASH, InstrumentType.Cash);
+			s_UIToRTD.Add(UI_NAME_CURRENCIES, InstrumentType.Currencies);
+			s_UIToRTD.Add(UI_NAME_REPORTS, InstrumentType.Reports);
 		}
 
 
@@ -112,7 +112,7 @@ namespace NordeTia
 		{
 			InstrumentType type;
 
-			if (m_UIToRTD.TryGetValue(i_instrumentType, out type))
+			if (s_UIToRTD.TryGetValue(i_instrumentType, out type))
 				return type;
 			else
 			{
@@ -170,7 +170,7 @@ namespace NordeTia
 			return types;
 		}
 
-        public static string GetInstrumentsListFormula( string i_exchangeName, InstrumentType[] i_types, string i_countyCode, int i_index, int i_maxCount)
+        public static string GetInstrumentsListFormula( string i_exchangeName, InstrumentType[] i_types, string i_countryCode, int i_index, int i_maxCount)
         {
             VerifyInstrumentTypes(i_types);
 
@@ -191,7 +191,7 @@ namespace NordeTia
 			// The exchange name and country code are inserted unquoted, so callers pass either a
 			// cell reference or an already quoted literal. Count precedes index in the output.
 			string format = "=CQGCommodityAbbr({0}" +  SEP + "\"{1}\"" + SEP + "{2}" + SEP + "{3}" + SEP + "{4})";
-            return string.Format(format, i_exchangeName, typeStr, i_countyCode, i_maxCount, i_index);
+            return string.Format(format, i_exchangeName, typeStr, i_countryCode, i_maxCount, i_index);
         }
 
         public static string GetOptionListFormula(string i_futuresName, uint i_seriesNumber, uint i_lessAtTheMoney, uint i_greaterAtTheMoney, bool i_isCall)
@@ -400,14 +400,14 @@ namespace NordeTia
 
 		#region Count formulas
 
-		public static string FormulaCountOfExchanges(InstrumentType[] i_types, bool i_avaliable)
+		public static string FormulaCountOfExchanges(InstrumentType[] i_types, bool i_available)
 		{
 			// CQGCount wraps the same RTD topic the list formulas read, so the count matches the
 			// length of that list.
 			return "=CQGCount(RTD(\"CQG.RTD\"" + SEP + SEP + "\"Exchanges\""
 				  + SEP + SEP + "\"status\"" + SEP + "\"" + 
 				  string.Join(",", GetInstrumentTypesArray(i_types)) + "\"" + 
-				  SEP + "\"" + (i_avaliable ? "enabled" : "") + "\"))";
+				  SEP + "\"" + (i_available ? "enabled" : "") + "\"))";
 		}
 
 		public static string FormulaCountOfContracts(string i_exchange, InstrumentType[] i_types, string i_countryCode)
@@ -424,6 +424,6 @@ namespace NordeTia
 
 		#endregion
 
-	}
 		#endregion
+	}
 }

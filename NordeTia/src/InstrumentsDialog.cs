@@ -16,7 +16,7 @@ namespace NordeTia
     public sealed partial class InstrumentsDialog : FormulaParamDialog
     {
         /// <summary>
-        /// Constructs an object of InstrumentsDiaog class.
+        /// Constructs an object of InstrumentsDialog class.
         /// </summary>
         /// <param name="i_app">Excel::Application COM object</param>
         public InstrumentsDialog(Excel.Application i_app) :
@@ -44,7 +44,7 @@ namespace NordeTia
         /// <summary>
         /// Gets inputted country code.
         /// </summary>
-        public string CountyCode
+        public string CountryCode
         {
             get
             {
