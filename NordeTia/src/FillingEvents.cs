@@ -9,7 +9,6 @@ using WeltaTo;
 using Microsoft.Office.Interop.Excel;
 
 using Application = Microsoft.Office.Interop.Excel.Application;
-using PKT_QUERY = System.UInt32;
 
 namespace NordeTia
 {
@@ -19,12 +18,12 @@ namespace NordeTia
         private const string m_undoMessage = "Cancel insertion by ribbon";
         private const string m_undoMacrosName = "QUAREVIALoadRange";
         private const string m_saveMacrosName = "QUAREVIASaveRange";
-        private Application applicationObject;
+        private Application m_applicationObject;
 
         public FillingEvents(Connect i_connect, Application i_app)
         {
             m_connect = i_connect;
-            applicationObject = i_app;
+            m_applicationObject = i_app;
         }
 
         public void OnContractsFill(object i_sender, EventArgs i_args)
@@ -51,7 +50,7 @@ namespace NordeTia
             // the shape of the selection.
             int columns = m_connect.OutRangeSize.Value;
 
-            bool vertical = resizeRange(ref outRange, rows, columns);
+            bool horizontal = resizeRange(ref outRange, rows, columns);
             saveRange();
 
             if (!rewriteNotEmptyCells("Output range is not empty. Continue?", outRange))
@@ -59,11 +58,11 @@ namespace NordeTia
 
             // The count goes in as i_rows. Each cell gets its index and the total so every formula
             // returns one item of the list.
-            fillContractsRange(outRange, columns, rows, vertical);
+            fillContractsRange(outRange, columns, rows, horizontal);
 
             m_connect.WaitingDlg.Hide();
 
-            registrateUndoAction();
+            registerUndoAction();
         }
 
         public void OnDerivativesFill(object i_sender, EventArgs i_args)
@@ -87,7 +86,7 @@ namespace NordeTia
             int rows = 1;
             int columns = m_connect.OutRangeSize.Value;
 
-            bool vertical = resizeRange(ref outRange, rows, columns);
+            bool horizontal = resizeRange(ref outRange, rows, columns);
             saveRange();
 
             switch (m_connect.DerivativeContractsDlg.GetCommodityType)
@@ -102,17 +101,17 @@ namespace NordeTia
                     uint optionsCount = m_connect.DerivativeContractsDlg.OptionLessAtTheMoney +
                                                 m_connect.DerivativeContractsDlg.OptionGreaterAtTheMoney + 1;
 
-                    applicationObject.EnableEvents = false;
+                    m_applicationObject.EnableEvents = false;
 
                     // This second resize replaces the one from resizeRange with the option count
                     // along the same axis. saveRange runs again so undo covers the larger range.
-                    if (vertical)
+                    if (horizontal)
                         outRange = outRange.get_Resize(1, optionsCount);
                     else
                         outRange = outRange.get_Resize(optionsCount, 1);
 
                     outRange.Select();
-                    applicationObject.EnableEvents = true;
+                    m_applicationObject.EnableEvents = true;
                     saveRange();
 
                     monikerString = FormulaFormatter.GetOptionListFormula(m_connect.DerivativeContractsDlg.Commodity,
@@ -134,11 +133,11 @@ namespace NordeTia
             if (!rewriteNotEmptyCells("Output range is not empty. Continue?", outRange))
                 return;
 
-            fillRange(outRange, monikerString, true, vertical);
+            fillRange(outRange, monikerString, true, horizontal);
 
             m_connect.WaitingDlg.Hide();
 
-            registrateUndoAction();
+            registerUndoAction();
         }
         
         public void OnContractDataFill(object i_sender, EventArgs i_args)
@@ -158,7 +157,7 @@ namespace NordeTia
 
             // Orientation is taken before resizing: a range wider than tall gets the fields laid
             // out along a row.
-            bool vertical = outRange.Columns.Count > outRange.Rows.Count;
+            bool horizontal = outRange.Columns.Count > outRange.Rows.Count;
 
             int fieldCount = m_connect.ContractDataDlg.Fields.Length;
             // With labels a second line is reserved across the short side, holding the label
@@ -174,7 +173,7 @@ namespace NordeTia
             funcStringFormula formatter = new funcStringFormula(FormulaFormatter.GetContractDataFormula);
             fillRange(formatter, outRange, m_connect.ContractDataDlg.Fields,
             m_connect.ContractDataDlg.Contract, m_connect.ContractDataDlg.Session, m_connect.ContractDataDlg.TypeFormat,
-                                    m_connect.ContractDataDlg.IsInsertLabel, vertical);
+                                    m_connect.ContractDataDlg.IsInsertLabel, horizontal);
 
             ((Microsoft.Office.Interop.Excel.Range)outRange.Cells[fieldCount + 1, 1]).Select();
 
@@ -183,7 +182,7 @@ namespace NordeTia
 
             // The new 2x1 or 1x2 selection keeps the same tall-or-wide shape, so the next fill
             // keeps the same orientation.
-            if (vertical)
+            if (horizontal)
             {
                 newRows = 1;
                 newColumns = 2;
@@ -191,7 +190,7 @@ namespace NordeTia
                 ((Microsoft.Office.Interop.Excel.Range)outRange.Cells[1, fieldCount + 1]).Select();
             }
 
-            outRange = (Range)applicationObject.Selection;
+            outRange = (Range)m_applicationObject.Selection;
             outRange = outRange.get_Resize(newRows, newColumns);
             outRange.Select();
             outRange.Activate();
@@ -199,7 +198,7 @@ namespace NordeTia
             // overwrite this block.
             m_connect.ContractDataDlg.OutputRange = outRange;
 
-            registrateUndoAction();
+            registerUndoAction();
             m_connect.ContractDataDlg.BtnUnselect_Click(Type.Missing, EventArgs.Empty);
         }
 
@@ -219,8 +218,7 @@ namespace NordeTia
                 return;
             }
 
-            string formula = string.Empty;
-            formula = FormulaFormatter.GetDomDataFormula(m_connect.DomDataDlg.Contract, m_connect.DomDataDlg.Fields,
+            string formula = FormulaFormatter.GetDomDataFormula(m_connect.DomDataDlg.Contract, m_connect.DomDataDlg.Fields,
                         m_connect.DomDataDlg.CountBids.ToString(), m_connect.DomDataDlg.CountAsks.ToString(),
                                                                 m_connect.DomDataDlg.TypeFormat);
             // Fields form a comma-separated list; their count sets the short side and bids plus
@@ -228,14 +226,14 @@ namespace NordeTia
             int countFields = m_connect.DomDataDlg.Fields.Split(',').Length;
             int countBidsAsks = m_connect.DomDataDlg.CountAsks + m_connect.DomDataDlg.CountBids;
 
-            bool vertical = resizeRange(ref outRange, countFields, countBidsAsks);
+            bool horizontal = resizeRange(ref outRange, countFields, countBidsAsks);
             saveRange();
 
             if (!rewriteNotEmptyCells("Output range is not empty. Continue?", outRange))
                 return;
 
-            fillRange(outRange, formula, true, vertical);
-            registrateUndoAction();
+            fillRange(outRange, formula, true, horizontal);
+            registerUndoAction();
         }
 
         public void OnExchangeInfoFill(object i_sender, EventArgs i_args)
@@ -267,14 +265,14 @@ namespace NordeTia
                 return;
             }
 
-            bool vertical = resizeRange(ref outRange, rows, columns);
+            bool horizontal = resizeRange(ref outRange, rows, columns);
             saveRange();
 
             if (!rewriteNotEmptyCells("Output range is not empty. Continue?", outRange))
                 return;
 
-            fillExchangeInfoRange(outRange, lFields, sAbbr, vertical);
-            registrateUndoAction();
+            fillExchangeInfoRange(outRange, lFields, sAbbr, horizontal);
+            registerUndoAction();
         }
 
         public void OnExchangesFill(object i_sender, EventArgs i_args)
@@ -297,17 +295,17 @@ namespace NordeTia
             int  rows = m_connect.ExchangesDataDlg.Fields.Length;
             int  columns = m_connect.OutRangeSize.Value;
 
-            bool vertical = resizeRange(ref outRange, rows, columns);
+            bool horizontal = resizeRange(ref outRange, rows, columns);
             saveRange();
 
             if (!rewriteNotEmptyCells("Output range is not empty. Continue?", outRange))
                 return;
 
-            fillExchangesDataRange(outRange, columns, rows, vertical);
+            fillExchangesDataRange(outRange, columns, rows, horizontal);
 
             m_connect.WaitingDlg.Hide();
 
-            registrateUndoAction();
+            registerUndoAction();
         }
 
         public void OnOrderDataFill(object i_sender, EventArgs i_args)
@@ -326,10 +324,10 @@ namespace NordeTia
                 return;
             }
 
-            int  rows = m_connect.OrderDataDlg.Fields.Length;
-            int  columns = 1;
+            int  rows = 1;
+            int  columns = m_connect.OrderDataDlg.Fields.Length;
             // Passing (1, fieldCount) lays the fields out along the long side of the selection.
-            bool vertical = resizeRange(ref outRange, columns, rows);
+            bool horizontal = resizeRange(ref outRange, rows, columns);
 
             saveRange();
 
@@ -339,8 +337,8 @@ namespace NordeTia
             funcStringFormula formatter = new funcStringFormula(FormulaFormatter.GetOrderDataFormula);
             fillRange(formatter, outRange, m_connect.OrderDataDlg.Fields,
             m_connect.OrderDataDlg.Contract, m_connect.OrderDataDlg.Account, m_connect.OrderDataDlg.FCMAccount,
-                                        false, vertical);
-            registrateUndoAction();
+                                        false, horizontal);
+            registerUndoAction();
         }
 
         public void OnStudyDataFill(object i_sender, EventArgs i_args, BaseStudyDataDialog i_dlg)
@@ -374,7 +372,7 @@ namespace NordeTia
                 return;
 
             fillStudyDataRange(outRange, columns, rows, i_dlg);
-            registrateUndoAction();
+            registerUndoAction();
         }
 
         private void fillRange(Range i_range, string i_str, bool i_isArray, bool i_isHorizontalFill)
@@ -383,8 +381,8 @@ namespace NordeTia
             {
                 // Manual calculation keeps the workbook from recalculating while the array formula
                 // is being written. The old mode is restored and one Calculate is run afterwards.
-                XlCalculation old = applicationObject.Calculation;
-                applicationObject.Calculation = XlCalculation.xlCalculationManual;
+                XlCalculation old = m_applicationObject.Calculation;
+                m_applicationObject.Calculation = XlCalculation.xlCalculationManual;
 
                 try
                 {
@@ -395,9 +393,9 @@ namespace NordeTia
                 }
                 finally
                 {
-                    applicationObject.Calculation = old;
+                    m_applicationObject.Calculation = old;
                 }
-                applicationObject.Calculate();
+                m_applicationObject.Calculate();
             }
             else
                 i_range.Value2 = i_str;
@@ -539,21 +537,20 @@ namespace NordeTia
         }
 
         /// <summary>
-        /// The parameter names are swapped relative to the callers, which pass (rows, columns). The
-        /// long side follows the selection's shape. With rows=1 and columns=5, a selection wider
+        /// The long side follows the selection's shape. With rows=1 and columns=5, a selection wider
         /// than tall becomes 1x5 and any other selection, a single cell included, becomes 5x1. The
         /// return value is true when the selection was wider than tall.
         /// </summary>
-        private bool resizeRange(ref Range i_range, int i_columns, int i_rows)
+        private bool resizeRange(ref Range i_range, int i_rows, int i_columns)
         {
             // Events are off during Select so the add-in's own selection handlers don't react to
             // the resize.
-            applicationObject.EnableEvents = false;
-            bool vertical = i_range.Columns.Count > i_range.Rows.Count;
-            i_range = vertical ? i_range.get_Resize(i_columns, i_rows) : i_range.get_Resize(i_rows, i_columns);
+            m_applicationObject.EnableEvents = false;
+            bool horizontal = i_range.Columns.Count > i_range.Rows.Count;
+            i_range = horizontal ? i_range.get_Resize(i_rows, i_columns) : i_range.get_Resize(i_columns, i_rows);
             i_range.Select();
-            applicationObject.EnableEvents = true;
-            return vertical;
+            m_applicationObject.EnableEvents = true;
+            return horizontal;
         }
 
         private void increaseNumber(bool i_b, ref int i, ref int j)
@@ -575,7 +572,7 @@ namespace NordeTia
             if (!m_connect.IsSpecialUDFInitialized)
                 return;
             object missing = Type.Missing;
-            applicationObject.Run(m_saveMacrosName, applicationObject,
+            m_applicationObject.Run(m_saveMacrosName, m_applicationObject,
                                                     m_connect.ActiveCellValue.Key, m_connect.ActiveCellValue.Value,
                                                     missing, missing, missing, missing, missing, missing, missing,
                                                     missing, missing, missing, missing, missing, missing, missing,
@@ -586,7 +583,7 @@ namespace NordeTia
         private bool outputRangeNotEmpty(Range i_range)
         {
             object missing = Type.Missing;
-            double sum = applicationObject.WorksheetFunction.CountA(i_range, missing, missing, missing, missing,
+            double sum = m_applicationObject.WorksheetFunction.CountA(i_range, missing, missing, missing, missing,
                 missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing,
                 missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing,
                 missing, missing, missing, missing);
@@ -626,7 +623,7 @@ namespace NordeTia
             if (!m_connect.IsSpecialUDFInitialized)
                 return;
             object missing = Type.Missing;
-            applicationObject.Run(m_undoMacrosName, missing, missing, missing, missing, missing, missing, missing, missing,
+            m_applicationObject.Run(m_undoMacrosName, missing, missing, missing, missing, missing, missing, missing, missing,
                 missing, missing, missing, missing, missing, missing, missing, missing, missing, missing,
                 missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
         }
@@ -635,11 +632,11 @@ namespace NordeTia
         /// This hooks the undo macro to Excel's Undo command under the given caption. It must come
         /// after the fill, since Excel keeps only the most recent OnUndo registration.
         /// </summary>
-        private void registrateUndoAction()
+        private void registerUndoAction()
         {
             if (!m_connect.IsSpecialUDFInitialized)
                 return;
-            applicationObject.OnUndo(m_undoMessage, m_undoMacrosName);
+            m_applicationObject.OnUndo(m_undoMessage, m_undoMacrosName);
         }
     }
 }
