@@ -529,7 +529,7 @@ namespace NordeTia
 
                     // Cells of a "Time" output get a date-time format so the serial value is shown
                     // as a date.
-                    if (i_dlg.StudyParameters.Outputs[j] == "Time")
+                    if (i_dlg.StudyParameters.Outputs[j] == BaseStudyDataDialog.TIME_OUTPUT)
                         rng.NumberFormat = "m/d/yy hh:mm";
 
                     rng.Formula = formula;

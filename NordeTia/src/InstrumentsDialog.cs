@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 using System.ComponentModel;
 
 using TextRefEdit = WeltaTo.WeltaTo;
-using CheckBoxesListView = System.Windows.Forms.ListView;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace NordeTia
