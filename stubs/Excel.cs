@@ -24,11 +24,6 @@ namespace Microsoft.Office.Interop.Excel
 
     public delegate void AppEvents_SheetSelectionChangeEventHandler(object Sh, Range Target);
 
-    public interface _Application
-    {
-        Range get_Range(object Cell1, object Cell2);
-    }
-
     internal class Cell
     {
         public object Value;
@@ -36,7 +31,7 @@ namespace Microsoft.Office.Interop.Excel
         public object NumberFormat;
     }
 
-    public class Application : _Application
+    public class Application
     {
         private static readonly Regex s_address =
             new Regex(@"^(?:(?:\[[^\]]*\])?([^!]+)!)?\$?([A-Za-z]{1,3})\$?([0-9]{1,7})(?::\$?([A-Za-z]{1,3})\$?([0-9]{1,7}))?$");

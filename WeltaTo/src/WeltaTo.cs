@@ -183,7 +183,7 @@ namespace WeltaTo
             // false.
             try
             {
-                ((Microsoft.Office.Interop.Excel._Application)m_excel).get_Range(textBox.Text, Type.Missing).Select();
+                m_excel.get_Range(textBox.Text, Type.Missing).Select();
                 m_isRange = true;
             }
             catch (Exception)
